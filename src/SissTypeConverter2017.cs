@@ -24,7 +24,7 @@ namespace PrescriptionHelper
         /// Maps the internal sex to the SISS code. Unknown and any unlisted value give null, so the
         /// caller can leave the field out.
         /// </summary>
-        public static string GetSissSex(Sex sex)
+        public static string GetSissSex(this Sex sex)
         {
             switch (sex)
             {
@@ -44,7 +44,7 @@ namespace PrescriptionHelper
         /// date is written as 8 digits, e.g. 5 March 2017 becomes "20170305"; the time part is
         /// dropped.
         /// </summary>
-        public static string GetSissDate(DateTime? date)
+        public static string GetSissDate(this DateTime? date)
         {
             return date.HasValue && date.Value != default(DateTime) ? date.Value.ToString("yyyyMMdd") : null;
         }
@@ -52,7 +52,7 @@ namespace PrescriptionHelper
         /// <summary>
         /// Short yes/no form: "S" or "N". FromSissBool reads it back.
         /// </summary>
-        public static string GetSissBool(bool value)
+        public static string GetSissBool(this bool value)
         {
             return value ? "S" : "N";
         }
@@ -60,7 +60,7 @@ namespace PrescriptionHelper
         /// <summary>
         /// Extended yes/no form: "SI" or "NO". FromSissBool also accepts it.
         /// </summary>
-        public static string GetSissExtendedBool(bool value)
+        public static string GetSissExtendedBool(this bool value)
         {
             return value ? "SI" : "NO";
 
@@ -70,7 +70,7 @@ namespace PrescriptionHelper
         /// Unlike the other converters, an unlisted value throws instead of returning null. Only a
         /// missing value gives null.
         /// </summary>
-        public static string GetSissPrescriptionType(PrescriptionType? prescriptionType)
+        public static string GetSissPrescriptionType(this PrescriptionType? prescriptionType)
         {
             if(!prescriptionType.HasValue)
                 return null;
@@ -91,7 +91,7 @@ namespace PrescriptionHelper
         /// <summary>
         /// Restituisce il tipo di paziente della prescrizione in SISS
         /// </summary>
-        public static string GetSissPrescriptionPatientType(PrescriptionPatientType? prescriptionPatientType)
+        public static string GetSissPrescriptionPatientType(this PrescriptionPatientType? prescriptionPatientType)
         {
             // Codes are the enum names written as they are. An unlisted value gives null rather
             // than an exception.
@@ -124,7 +124,7 @@ namespace PrescriptionHelper
         /// written ("09", "05") are not the strings that FromSissModuleType accepts, so a value
         /// written here does not read back through that method.
         /// </summary>
-        public static string GetSissModuleType(PrescriptionModuleType? prescriptionModuleType)
+        public static string GetSissModuleType(this PrescriptionModuleType? prescriptionModuleType)
         {
             if(!prescriptionModuleType.HasValue)
                 return null;
@@ -146,7 +146,7 @@ namespace PrescriptionHelper
         /// </summary>
         /// <param name="visitType">Tipo di visita (Ambulatoriale o Domiciliare)</param>
         /// <returns>Il valore corretto del tipo visita per le specifiche SISS</returns>
-        public static string GetSissVisitType(VisitType? visitType)
+        public static string GetSissVisitType(this VisitType? visitType)
         {
             // A, ambulatory; D, home visit. Anything else gives null.
             if (!visitType.HasValue)
@@ -166,7 +166,7 @@ namespace PrescriptionHelper
         /// Restituisce la stringa corrispondente alla classe di priorità delle prescrizioni secondo le specifiche SISS
         /// </summary>
         /// <param name="priorityClass">Classe di priorità di un insieme di prestazioni richieste</param>
-        public static string GetSissPriorityClass(PriorityClass? priorityClass)
+        public static string GetSissPriorityClass(this PriorityClass? priorityClass)
         {
             // Each priority class is written as its own enum name, a single letter.
             if (!priorityClass.HasValue)
@@ -194,7 +194,7 @@ namespace PrescriptionHelper
         /// Exact and case-sensitive. Null, empty, lower-case or any other value gives Unknown,
         /// never an exception.
         /// </summary>
-        public static Sex FromSissSex(string sex)
+        public static Sex FromSissSex(this string sex)
         {
             switch (sex)
             {
@@ -212,7 +212,7 @@ namespace PrescriptionHelper
         /// be parsed is logged as a warning and gives null, so bad data never throws to the caller.
         /// Null or empty also gives null.
         /// </summary>
-        public static DateTime? FromSissDate(string date)
+        public static DateTime? FromSissDate(this string date)
         {
             if (!string.IsNullOrEmpty(date))
             {
@@ -235,7 +235,7 @@ namespace PrescriptionHelper
         /// Restituisce la corrispondenza <see cref="bool"/> per i valori booleani del formato
         /// SISS AGG03 e AGG04
         /// </summary>
-        public static bool FromSissBool(string value)
+        public static bool FromSissBool(this string value)
         {
             // A missing flag counts as "no".
             if (value == null)
@@ -248,7 +248,7 @@ namespace PrescriptionHelper
             return s == "S" || s == "SI";
         }
 
-        public static PrescriptionType? FromSissPrescriptionType(string prescriptionType)
+        public static PrescriptionType? FromSissPrescriptionType(this string prescriptionType)
         {
             // An unknown non-empty code throws ArgumentOutOfRangeException. Only null or empty
             // gives null.
@@ -272,7 +272,7 @@ namespace PrescriptionHelper
         /// Restituisce il tipo di paziente per la prescrizione corrispondente alla rappresentazione SISS
         /// </summary>
         /// <param name="prescriptionPatientType">Stringa che rappresenta il tipo di paziente in formato SISS</param>
-        public static PrescriptionPatientType? FromSissPrescriptionPatientType(string prescriptionPatientType)
+        public static PrescriptionPatientType? FromSissPrescriptionPatientType(this string prescriptionPatientType)
         {
             // Exact, case-sensitive match. An unlisted code gives null.
             if (string.IsNullOrEmpty(prescriptionPatientType))
@@ -302,7 +302,7 @@ namespace PrescriptionHelper
         /// Restituisce il modulo di prescrizione in base alla rappresentazione SISS
         /// </summary>
         /// <param name="prescriptionModuleType">Valore del tipo di modulo di prescrizione SISS</param>
-        public static PrescriptionModuleType? FromSissModuleType(string prescriptionModuleType)
+        public static PrescriptionModuleType? FromSissModuleType(this string prescriptionModuleType)
         {
             // Accepts the upper-case names RUR09, PERSONALE and STUPEFACENTI, not the numeric
             // codes. Anything else gives null.
@@ -325,7 +325,7 @@ namespace PrescriptionHelper
         /// Restituisce il tipo di visita corrispondente alla stringa SISS indicata tra quelli del formato interno
         /// </summary>
         /// <param name="visitType">Stringa che rappresenta il tipo di visita in formato SISS</param>
-        public static VisitType? FromSissVisitType(string visitType)
+        public static VisitType? FromSissVisitType(this string visitType)
         {
             // Only upper-case "A" and "D" are recognised. Anything else gives null.
             if (string.IsNullOrEmpty(visitType))
@@ -346,7 +346,7 @@ namespace PrescriptionHelper
         /// Restituisce la classe di priorità corrispondente al formato SISS
         /// </summary>
         /// <param name="priorityClass">Stringa che rappresenta la classe di priorità in formato SISS</param>
-        public static PriorityClass? FromSissPriorityClass(string priorityClass)
+        public static PriorityClass? FromSissPriorityClass(this string priorityClass)
         {
             // Single upper-case letters only. An unlisted or lower-case value gives null.
             if (string.IsNullOrEmpty(priorityClass))
@@ -371,7 +371,7 @@ namespace PrescriptionHelper
         /// Restituisce lo stato della prescrizione dato un formato SISS di tipo "AGG05"
         /// </summary>
         /// <param name="prescriptionStatus">Stringa che rappresenta lo stato della prescrizione in formato SISS "AGG05"</param>
-        public static PrescriptionStatus? FromSissPrescriptionStatus(string prescriptionStatus)
+        public static PrescriptionStatus? FromSissPrescriptionStatus(this string prescriptionStatus)
         {
             // Codes 01 to 05 in order: Emessa, Inviata, InErrore, Ricevuta, Utilizzata. Any other
             // code gives null rather than an exception.

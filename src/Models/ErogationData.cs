@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace PrescriptionHelper.Models
+{
+    public class ErogationData
+    {
+        public List<ErogationClinic> ErogationClinics { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PrescriptionHelper.Models
+{
+    public enum PrescriptionModuleType
+    {
+        RUR09,
+        Personale,
+        Stupefacenti
+    }
+}

@@ -1,0 +1,13 @@
+namespace PrescriptionHelper.Models
+{
+    public enum PrescriptionPatientType
+    {
+        NA,
+        ND,
+        NE,
+        NX,
+        ST,
+        UE,
+        EE
+    }
+}

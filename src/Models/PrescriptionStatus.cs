@@ -1,0 +1,11 @@
+namespace PrescriptionHelper.Models
+{
+    public enum PrescriptionStatus
+    {
+        Emessa,
+        Inviata,
+        InErrore,
+        Ricevuta,
+        Utilizzata
+    }
+}

@@ -1,0 +1,9 @@
+namespace PrescriptionHelper.Models
+{
+    public enum PrescriptionType
+    {
+        Visit,
+        Therapy,
+        Request
+    }
+}

@@ -1,0 +1,10 @@
+namespace PrescriptionHelper.Models
+{
+    public enum PriorityClass
+    {
+        U,
+        B,
+        D,
+        P
+    }
+}

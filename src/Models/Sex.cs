@@ -1,0 +1,9 @@
+namespace PrescriptionHelper.Models
+{
+    public enum Sex
+    {
+        Unknown,
+        Male,
+        Female
+    }
+}

@@ -1,0 +1,8 @@
+namespace PrescriptionHelper.Models
+{
+    public enum VisitType
+    {
+        Ambulatoriale,
+        Domiciliare
+    }
+}
