@@ -3,10 +3,9 @@ using System.Xml.Serialization;
 namespace PrescriptionHelper.SissWay
 {
     /// <summary>
-    /// Busta SOAP 1.1 della risposta. Il namespace del tipo passa al Body e agli elementi del Body
+    /// Busta SOAP 1.1 della risposta. Il namespace della radice passa al Body e agli elementi del Body
     /// che non ne dichiarano uno, come il Fault.
     /// </summary>
-    [XmlType(Namespace = "http://schemas.xmlsoap.org/soap/envelope/")]
     [XmlRoot("Envelope", Namespace = "http://schemas.xmlsoap.org/soap/envelope/")]
     public class SoapResponse<BodyT>
     {
