@@ -14,7 +14,7 @@ namespace PrescriptionHelper.Extensions
         #region Fields
 
         private static readonly ILog log = LogManager.GetLogger(typeof(XmlExtensions));
-        private static Dictionary<Type, XmlSerializer> serializerCache = new Dictionary<Type, XmlSerializer>();
+        private static Dictionary<String, XmlSerializer> serializerCache = new Dictionary<String, XmlSerializer>();
         private static object sync = new object();
         #endregion Fields
 
@@ -26,18 +26,19 @@ namespace PrescriptionHelper.Extensions
         /// </summary>
         private static XmlSerializer GetSerializer(Type type, Type[] extraTypes = null)
         {
+            String key = type.AssemblyQualifiedName + "|" + String.Join("|", Array.ConvertAll(extraTypes ?? Type.EmptyTypes, t => t.AssemblyQualifiedName));
             // The check and the add happen under one lock, so two threads asking for the same type
             // cannot both insert and cause a duplicate-key exception.
             lock (sync)
-                if (serializerCache.ContainsKey(type)) return serializerCache[type];
+                if (serializerCache.ContainsKey(key)) return serializerCache[key];
                 else
                 {
                     // The framework does not cache serializers built with the extra-types
                     // overload, so without this dictionary every call would generate a new one.
                     XmlSerializer serializer = new XmlSerializer(type, extraTypes);
-                    // The key is the type alone, so extraTypes passed on a later call for an
-                    // already cached type are ignored.
-                    serializerCache.Add(type, serializer);
+                    // The key names the type and its extra types, so each set of extra types
+                    // gets a serializer of its own.
+                    serializerCache.Add(key, serializer);
 
                     return serializer;
                 }

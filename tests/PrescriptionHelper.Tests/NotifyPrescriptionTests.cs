@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
+using PrescriptionHelper.Extensions;
 using PrescriptionHelper.Models;
 using Xunit;
 
@@ -166,6 +167,18 @@ namespace PrescriptionHelper.Tests
             plain.NotifyPrescription(Requests.TwoOrders());
             Assert.Null(plain.Processors.GetSissWayPrescriptionRequest);
             Assert.Null(plain.Processors.SetSissWayPrescriptionRequest);
+        }
+
+        public class Box { public object Value; }
+
+        public class Item { public string Name; }
+
+        [Fact]
+        public void ExtraTypesAreHonouredAfterAPlainSerialization()
+        {
+            new Box().SerializeXml();
+
+            Assert.Contains("Item", new Box { Value = new Item() }.SerializeXml(extraTypes: new[] { typeof(Item) }));
         }
     }
 }
