@@ -207,16 +207,12 @@ namespace PrescriptionHelper
 
             var registraPrescrizione = GetRegistraPrescrizione(moduleRequest);
 
-            var xmlRegistraPrescrizione = this.SerializeRegistraPrescrizione(registraPrescrizione, moduleRequest.Setting.Encoding);
-
-            return xmlRegistraPrescrizione;
+            return this.SerializeRegistraPrescrizione(registraPrescrizione, moduleRequest.Setting.Encoding);
         }
 
         private string GetSissWayPrescriptionResponse(string xmlRequest, string url, int timeout)
         {
-            var xmlResponse = this.CallWebService(xmlRequest, url, timeout);
-
-            return xmlResponse;
+            return this.CallWebService(xmlRequest, url, timeout);
         }
 
         /// <summary>
@@ -634,8 +630,7 @@ namespace PrescriptionHelper
 
         private string SerializeRegistraPrescrizione(PRSCregistraPrescrizione registraPrescrizione, Encoding encoding)
         {
-            var soapMessage = registraPrescrizione.GetEvenelopedXml(encoding);
-            return soapMessage;
+            return registraPrescrizione.GetEvenelopedXml(encoding);
         }
        
         private static PRSCregistraPrescrizioneResponse DeserializeRegistraPrescrizioneResponse(string wsResponse)
@@ -701,8 +696,7 @@ namespace PrescriptionHelper
             {
                 try
                 {
-                    var value = client.UploadString(url, xmlRequest);
-                    return value;
+                    return client.UploadString(url, xmlRequest);
                 }
                 catch (Exception ex)
                 {

@@ -130,8 +130,7 @@ namespace PrescriptionHelper.Extensions
                     {
                         using (XmlReader reader = XmlReader.Create(sr, settings))
                         {
-                            T obj = (T)serializer.Deserialize(reader);
-                            return obj;
+                            return (T)serializer.Deserialize(reader);
                         }
                     }
                 }
